@@ -1,0 +1,1 @@
+<%@ Application Inherits="TelerikMvcApp11.MvcApplication" Language="C#" %>
