@@ -55,7 +55,7 @@ namespace Kendo.Mvc.Extensions
                 items = parts[1] == "desc" ? items.ThenByDescending(key) : items.ThenBy(key);
             }
             var data = request.PageSize > 0 ? items.Skip((request.Page - 1) * request.PageSize).Take(request.PageSize) : items;
-            return new DataSourceResult { Data = data.ToList(), Total = items.Count() };
+            return new DataSourceResult { Data = data.ToList(), Total = enumerable.Count() };
         }
     }
 }
